@@ -1,0 +1,93 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Space in range opens the large image; a second Space or walking away closes it, and the yes/no
+/// question then appears.
+/// </summary>
+public class CollidingObject : MonoBehaviour
+{
+    public GameObject higherQualityImageCanvas;
+    public GameObject questionCanvas;
+    public GameObject questionPanel;
+
+    private bool isImageVisible = false;
+    private bool isCurrentlyViewingImage = false;
+    /// <summary>
+    /// The question only appears after the image has been opened at least once.
+    /// </summary>
+    private bool wasViewed = false;
+    private bool showQuestionPanel = false;
+
+    void OnTriggerEnter2D(Collider2D collision)
+    {
+        if (collision.CompareTag("Player"))
+        {
+            Debug.Log("Enter collider");
+            isImageVisible = true;
+        }
+    }
+
+    void OnTriggerExit2D(Collider2D collision)
+    {
+        if (collision.CompareTag("Player"))
+        {
+            Debug.Log("Exit collider");
+            isImageVisible = false;
+
+            // Leaving while the image is open counts as closing it, so the question still follows.
+            if (isCurrentlyViewingImage)
+            {
+                higherQualityImageCanvas.SetActive(false);
+                isCurrentlyViewingImage = false;
+                showQuestionPanel = true;
+            }
+        }
+    }
+
+    void Update()
+    {
+        if (isImageVisible)
+        {
+            if (!isCurrentlyViewingImage && Input.GetKeyDown(KeyCode.Space))
+            {
+                if (!wasViewed)
+                {
+                    wasViewed = true;
+                }
+                higherQualityImageCanvas.SetActive(true);
+                isCurrentlyViewingImage = true;
+            }
+            else if (isCurrentlyViewingImage && Input.GetKeyDown(KeyCode.Space))
+            {
+                higherQualityImageCanvas.SetActive(false);
+                isCurrentlyViewingImage = false;
+                showQuestionPanel = true;
+            }
+        }
+
+        // Checked outside the range test, so a question queued by leaving the trigger still opens
+        // on the next frame.
+        if (showQuestionPanel && wasViewed)
+        {
+            questionCanvas.SetActive(true);
+            questionPanel.SetActive(true);
+            showQuestionPanel = false;
+        }
+    }
+
+    public void OnYesButtonClick()
+    {
+        Debug.Log("Player clicked Yes!");
+        // Yes leaves for the FLOWERS scene; No only hides the question, and the next close of the
+        // image asks again.
+        SceneManager.LoadScene("FLOWERS");
+    }
+
+    public void OnNoButtonClick()
+    {
+        Debug.Log("Player clicked No!");
+        questionCanvas.SetActive(false);
+        questionPanel.SetActive(false);
+    }
+}

@@ -1,0 +1,62 @@
+using UnityEngine;
+
+public class Lightswitch : MonoBehaviour
+{
+    public GameObject lightObject;
+    public Animator luc1Animator;
+    public AudioSource audioSource;
+
+    private bool isPlayerInFrontOfLight = false;
+
+    private void OnTriggerEnter2D(Collider2D other)
+    {
+        if (other.gameObject.CompareTag("Player"))
+        {
+            isPlayerInFrontOfLight = true;
+        }
+    }
+
+    private void OnTriggerExit2D(Collider2D other)
+    {
+        if (other.gameObject.CompareTag("Player"))
+        {
+            isPlayerInFrontOfLight = false;
+        }
+    }
+
+    private void Update()
+    {
+        if (isPlayerInFrontOfLight && Input.GetKeyDown(KeyCode.Space))
+        {
+            // The animator's isLightOn bool is the only record of the light's state; its old value
+            // decides whether the counter goes up or down.
+            bool isLightOn = luc1Animator.GetBool("isLightOn");
+            luc1Animator.SetBool("isLightOn", !isLightOn);
+            PlaySwitchSound();
+
+            // Looked up on every press; with no LightCounterManager in the scene the light still
+            // toggles but nothing is counted.
+            LightCounterManager counterManager = Object.FindObjectOfType<LightCounterManager>();
+            if (counterManager != null)
+            {
+                if (!isLightOn)
+                {
+                    counterManager.IncrementLightCount();
+                }
+                else
+                {
+                    counterManager.DecrementLightCount();
+                }
+            }
+        }
+    }
+
+    private void PlaySwitchSound()
+    {
+        // A click already playing is not restarted, and a missing AudioSource is allowed.
+        if (audioSource != null && !audioSource.isPlaying)
+        {
+            audioSource.Play();
+        }
+    }
+}
